@@ -23,8 +23,35 @@ namespace AColorPickerAX.StandIn {
             clsid = typeof(AGradientDialogClass).GUID;
             Marshal.ThrowExceptionForHR(RegisterClassFactory(ref clsid, gradientDialog));
         }
+    }
 
-        internal static bool Show(string title, FormStartPosition position, Point location, IWin32Window owner) {
+    /// <summary>
+    /// The members that both dialogs share: a modal form with OK and Cancel, titled after its dialog.
+    /// </summary>
+    public abstract class DialogStandIn {
+        private readonly string title;
+
+        protected DialogStandIn(string title) { this.title = title; }
+
+        public bool IsSubComponent { get; private set; }
+
+        public void SetSubComponent(bool IsSubComponent) { this.IsSubComponent = IsSubComponent; }
+
+        public void AboutBox() {
+            MessageBox.Show("A stand-in for the " + title + " of the colour-picker component.", "About " + title);
+        }
+
+        public bool Execute() { return Show(FormStartPosition.CenterScreen, Point.Empty, null); }
+
+        public bool ExecuteFromMouse() { return Show(FormStartPosition.Manual, Cursor.Position, null); }
+
+        public bool ExecuteFromHandle(int Handle) {
+            return Show(FormStartPosition.CenterParent, Point.Empty, Control.FromHandle(new IntPtr(Handle)));
+        }
+
+        protected bool ExecuteAt(int X, int Y) { return Show(FormStartPosition.Manual, new Point(X, Y), null); }
+
+        private bool Show(FormStartPosition position, Point location, IWin32Window owner) {
             using (Form form = new Form()) {
                 Button ok = new Button { Text = "OK", DialogResult = DialogResult.OK, Location = new Point(20, 20) };
                 Button cancel = new Button { Text = "Cancel", DialogResult = DialogResult.Cancel, Location = new Point(110, 20) };
@@ -38,51 +65,19 @@ namespace AColorPickerAX.StandIn {
                 return form.ShowDialog(owner) == DialogResult.OK;
             }
         }
-
-        internal static bool ShowOwned(string title, int handle) {
-            return Show(title, FormStartPosition.CenterParent, Point.Empty, Control.FromHandle(new IntPtr(handle)));
-        }
-
-        internal static void About(string title) {
-            MessageBox.Show("A stand-in for the " + title + " of the colour-picker component.", "About " + title);
-        }
     }
 
-    public class ColorDialogStandIn : IColorDialogAX {
-        private const string Title = "Color dialog";
+    public class ColorDialogStandIn : DialogStandIn, IColorDialogAX {
+        public ColorDialogStandIn() : base("Color dialog") { }
 
-        public bool IsSubComponent { get; private set; }
-
-        public void SetSubComponent(bool IsSubComponent) { this.IsSubComponent = IsSubComponent; }
-
-        public void AboutBox() { StandInComponent.About(Title); }
-
-        public bool ExecuteFromHandle(int Handle) { return StandInComponent.ShowOwned(Title, Handle); }
-
-        public bool ExecuteFromPos(int X, int Y) { return StandInComponent.Show(Title, FormStartPosition.Manual, new Point(X, Y), null); }
-
-        public bool ExecuteFromMouse() { return StandInComponent.Show(Title, FormStartPosition.Manual, Cursor.Position, null); }
-
-        public bool Execute() { return StandInComponent.Show(Title, FormStartPosition.CenterScreen, Point.Empty, null); }
+        public bool ExecuteFromPos(int X, int Y) { return ExecuteAt(X, Y); }
 
         public void InitiateAction() { }
     }
 
-    public class GradientDialogStandIn : IGradientDialogAX {
-        private const string Title = "Gradient dialog";
+    public class GradientDialogStandIn : DialogStandIn, IGradientDialogAX {
+        public GradientDialogStandIn() : base("Gradient dialog") { }
 
-        public bool IsSubComponent { get; private set; }
-
-        public void SetSubComponent(bool IsSubComponent) { this.IsSubComponent = IsSubComponent; }
-
-        public bool ExecuteFromHandle(int Handle) { return StandInComponent.ShowOwned(Title, Handle); }
-
-        public bool ExecuteFromPoint(int X, int Y) { return StandInComponent.Show(Title, FormStartPosition.Manual, new Point(X, Y), null); }
-
-        public bool ExecuteFromMouse() { return StandInComponent.Show(Title, FormStartPosition.Manual, Cursor.Position, null); }
-
-        public bool Execute() { return StandInComponent.Show(Title, FormStartPosition.CenterScreen, Point.Empty, null); }
-
-        public void AboutBox() { StandInComponent.About(Title); }
+        public bool ExecuteFromPoint(int X, int Y) { return ExecuteAt(X, Y); }
     }
 }
