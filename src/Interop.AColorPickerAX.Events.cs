@@ -7,7 +7,7 @@ namespace AColorPickerAX {
     ///IColorDialogAXEvents
     /// </summary>
     [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
-    [TypeLibType(((System.Int16)(4096)))]
+    [TypeLibType(4096)]
     [Guid("3CFC3260-7DB0-4BF6-B3F6-05F8A62FF2FA")]
     [ComImport()]
     public interface IColorDialogAXEvents {
@@ -17,7 +17,7 @@ namespace AColorPickerAX {
     ///IColorDialogAXEvents_Event
     /// </summary>
     [ComEventInterface(typeof(IColorDialogAXEvents), typeof(IColorDialogAXEvents_EventProvider))]
-    [TypeLibType(((System.Int16)(16)))]
+    [TypeLibType(16)]
     [ComVisible(false)]
     public interface IColorDialogAXEvents_Event {
     }
@@ -49,7 +49,7 @@ namespace AColorPickerAX {
     ///IGradientDialogAXEvents
     /// </summary>
     [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
-    [TypeLibType(((System.Int16)(4096)))]
+    [TypeLibType(4096)]
     [Guid("BA63DA3D-A642-4BBB-B0A2-2BDF8B72F707")]
     [ComImport()]
     public interface IGradientDialogAXEvents {
@@ -59,7 +59,7 @@ namespace AColorPickerAX {
     ///IGradientDialogAXEvents_Event
     /// </summary>
     [ComEventInterface(typeof(IGradientDialogAXEvents), typeof(IGradientDialogAXEvents_EventProvider))]
-    [TypeLibType(((System.Int16)(16)))]
+    [TypeLibType(16)]
     [ComVisible(false)]
     public interface IGradientDialogAXEvents_Event {
     }

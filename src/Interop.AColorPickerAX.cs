@@ -37,7 +37,7 @@ namespace AColorPickerAX {
             // changes the ID.
             System.Guid tmp_guid = new System.Guid(new byte[] { 61, 218, 99, 186, 66, 166, 187, 75, 176, 162, 43, 223, 139, 114, 247, 7 });
             m_ConnectionPointContainer.FindConnectionPoint(ref tmp_guid, out pCP);
-            this.m_ConnectionPoint = ((UCOMIConnectionPoint)(pCP));
+            this.m_ConnectionPoint = pCP;
             // The sink-helper list is created only here, so it stays null until Init has run.
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
@@ -95,7 +95,7 @@ namespace AColorPickerAX {
             // share it.
             System.Guid tmp_guid = new System.Guid(new byte[] { 96, 50, 252, 60, 176, 125, 246, 75, 179, 246, 5, 248, 166, 47, 242, 250 });
             m_ConnectionPointContainer.FindConnectionPoint(ref tmp_guid, out pCP);
-            this.m_ConnectionPoint = ((UCOMIConnectionPoint)(pCP));
+            this.m_ConnectionPoint = pCP;
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
         
@@ -124,7 +124,7 @@ namespace AColorPickerAX {
     /// </summary>
     [ClassInterface(ClassInterfaceType.None)]
     [ComSourceInterfaces("AColorPickerAX.IColorDialogAXEvents\0\0")]
-    [TypeLibType(((System.Int16)(34)))]
+    [TypeLibType(34)]
     [Guid("0AD81CF1-F96C-49DA-BF9B-2F2A17478F23")]
     [ComImport()]
     public class AColorDialogClass : IColorDialogAX, AColorDialog, IColorDialogAXEvents_Event {
@@ -182,7 +182,7 @@ namespace AColorPickerAX {
     /// </summary>
     [ClassInterface(ClassInterfaceType.None)]
     [ComSourceInterfaces("AColorPickerAX.IGradientDialogAXEvents\0\0")]
-    [TypeLibType(((System.Int16)(34)))]
+    [TypeLibType(34)]
     [Guid("54CA4C3F-6F37-4A93-A14E-E58DABAA88BF")]
     [ComImport()]
     public class AGradientDialogClass : IGradientDialogAX, AGradientDialog, IGradientDialogAXEvents_Event {
@@ -222,7 +222,7 @@ namespace AColorPickerAX {
     /// <summary>
     ///IColorDialogAX
     /// </summary>
-    [TypeLibType(((System.Int16)(4160)))]
+    [TypeLibType(4160)]
     [Guid("CD245A53-C657-4CBF-9286-07ED727036B5")]
     [ComImport()]
     public interface IColorDialogAX {
@@ -269,7 +269,7 @@ namespace AColorPickerAX {
     /// <summary>
     ///IGradientDialogAX
     /// </summary>
-    [TypeLibType(((System.Int16)(4160)))]
+    [TypeLibType(4160)]
     [Guid("89BBD08C-FEC0-4A7A-8FC5-38B22CE0F2CC")]
     [ComImport()]
     public interface IGradientDialogAX {
