@@ -28,9 +28,9 @@ namespace AColorPickerAX {
         /// Unadvises every sink helper from the connection point once Init has run.
         /// </summary>
         public void Finalize() {
-            if ((this.m_aEventSinkHelpers != null)) {
-                for (int i = 0; (i < this.m_aEventSinkHelpers.Count); i = (i + 1)) {
-                    this.m_ConnectionPoint.Unadvise(((IColorDialogAXEvents_SinkHelper)(this.m_aEventSinkHelpers[i])).m_dwCookie);
+            if (this.m_aEventSinkHelpers != null) {
+                for (int i = 0; i < this.m_aEventSinkHelpers.Count; i++) {
+                    this.m_ConnectionPoint.Unadvise(((IColorDialogAXEvents_SinkHelper)this.m_aEventSinkHelpers[i]).m_dwCookie);
                 }
             }
         }
@@ -70,9 +70,9 @@ namespace AColorPickerAX {
         /// Unadvises every sink helper from the connection point once Init has run.
         /// </summary>
         public void Finalize() {
-            if ((this.m_aEventSinkHelpers != null)) {
-                for (int i = 0; (i < this.m_aEventSinkHelpers.Count); i = (i + 1)) {
-                    this.m_ConnectionPoint.Unadvise(((IGradientDialogAXEvents_SinkHelper)(this.m_aEventSinkHelpers[i])).m_dwCookie);
+            if (this.m_aEventSinkHelpers != null) {
+                for (int i = 0; i < this.m_aEventSinkHelpers.Count; i++) {
+                    this.m_ConnectionPoint.Unadvise(((IGradientDialogAXEvents_SinkHelper)this.m_aEventSinkHelpers[i]).m_dwCookie);
                 }
             }
         }
