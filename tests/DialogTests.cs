@@ -10,7 +10,7 @@ public class DialogTests {
 
     // Runs show; while the dialog is open, notes its title, bounds and owner, then closes it
     // with OK (confirm) or Cancel.
-    private static Form Close(Func<bool> show, bool confirm, bool expected, out Rectangle bounds, out string title) {
+    private static Form ShowAndClose(Func<bool> show, bool confirm, bool expected, out Rectangle bounds, out string title) {
         Form dialog = null;
         Rectangle seen = Rectangle.Empty;
         string text = null;
@@ -37,22 +37,22 @@ public class DialogTests {
     private static void CheckPlacements(string title, Func<bool> execute, Func<int, int, bool> fromPoint, Func<bool> fromMouse, Func<int, bool> fromHandle) {
         Rectangle bounds;
         string text;
-        Close(execute, true, true, out bounds, out text);
+        ShowAndClose(execute, true, true, out bounds, out text);
         Assert.Equal(title, text);
         Rectangle screen = Screen.PrimaryScreen.WorkingArea;
         Assert.InRange(2 * bounds.X + bounds.Width - 2 * screen.X - screen.Width, -2, 2);
         Assert.InRange(2 * bounds.Y + bounds.Height - 2 * screen.Y - screen.Height, -2, 2);
 
-        Close(() => fromPoint(130, 70), false, false, out bounds, out text);
+        ShowAndClose(() => fromPoint(130, 70), false, false, out bounds, out text);
         Assert.Equal(new Point(130, 70), bounds.Location);
 
         Cursor.Position = new Point(210, 160);
-        Close(fromMouse, true, true, out bounds, out text);
+        ShowAndClose(fromMouse, true, true, out bounds, out text);
         Assert.Equal(new Point(210, 160), bounds.Location);
 
         using (Form window = new Form()) {
             window.Show();
-            Assert.Same(window, Close(() => fromHandle(window.Handle.ToInt32()), false, false, out bounds, out text));
+            Assert.Same(window, ShowAndClose(() => fromHandle(window.Handle.ToInt32()), false, false, out bounds, out text));
         }
     }
 
@@ -75,9 +75,9 @@ public class DialogTests {
     public void AboutBoxOfEitherDialogShowsTheComponentsAboutBox() {
         Rectangle bounds;
         string title;
-        Close(() => { new AColorDialog().AboutBox(); return true; }, true, true, out bounds, out title);
+        ShowAndClose(() => { new AColorDialog().AboutBox(); return true; }, true, true, out bounds, out title);
         Assert.Equal("About Color dialog", title);
-        Close(() => { new AGradientDialog().AboutBox(); return true; }, true, true, out bounds, out title);
+        ShowAndClose(() => { new AGradientDialog().AboutBox(); return true; }, true, true, out bounds, out title);
         Assert.Equal("About Gradient dialog", title);
     }
 }
